@@ -42,9 +42,9 @@ public class Sactive : UnityEngine.MonoBehaviour
     }
     private void fake()
     {
-        // Ticks also branch on atstart. With time, the object is hidden before 0.5 s and shown
+        // Ticks branch on inupdate. With time, the object is hidden before 0.5 s and shown
         // after it: hidden at 0.3 s, shown at 0.6 s.
-        if (atstart == Do.time)
+        if (inupdate == Do.time)
         {
             if (UnityEngine.Time.timeSinceLevelLoad > 0.5f)
             {
@@ -52,7 +52,7 @@ public class Sactive : UnityEngine.MonoBehaviour
             }
             else { this.gameObject.SetActive(false); }
         }
-        else if (atstart == Do.Distance)
+        else if (inupdate == Do.Distance)
         {
            
             if (this.transform.position.x <50 )
@@ -60,17 +60,17 @@ public class Sactive : UnityEngine.MonoBehaviour
                 this.gameObject.SetActive(false);
             }
         }
-        else if (atstart == Do.isfinish)
+        else if (inupdate == Do.isfinish)
         {
             if (easy.me.isfinish)
                 this.gameObject.SetActive(false);
         }
-        else if (atstart == Do.pow)
+        else if (inupdate == Do.pow)
         {
             if (GameManager.me.pow == 0)
                 this.gameObject.SetActive(false);
         }
-        else if (atstart == Do.life) { }
+        else if (inupdate == Do.life) { }
     }
 
 }

@@ -46,8 +46,15 @@ public class Tests {
 	}
 
 	[Fact]
-	public void SactiveStartHidesAtNoPowerOrFinishedRound() {
+	public void SactiveStartAndTicks() {
 		Example.Scene(1, 0);
+		Example.hint.inupdate = Sactive.Do.time;
+		Example.Play(1);
+		Assert.False(Shows);
+		Example.Play(5);
+		Assert.True(Shows);
+		GameManager.me.pow = 1;
+		Example.hint.inupdate = Sactive.Do.Distance;
 		Example.Play(1);
 		Assert.False(Shows);
 		Example.Scene(1, 2);
