@@ -32,7 +32,7 @@ public static class Example {
 		Play(15);
 		GameManager g = GameManager.me;
 		Console.WriteLine($"{e.fin_score.text}\nmoney {g.money}, best {g.lvl[0]}, stars {g.lvl_star[0]}");
-		Console.WriteLine($"power icons lit {Array.FindAll(bar.all, i => i.color.a > 0).Length} of 5, hint shows {hint.gameObject.activeSelf}");
+		Console.WriteLine($"icons lit {Array.FindAll(bar.all, i => i.color.a > 0).Length} of 5, hint shows {hint.gameObject.activeSelf}");
 		e.Retry();
 		Console.WriteLine("Retry loads level " + Application.loadedLevel);
 		e.change_scene();

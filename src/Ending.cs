@@ -55,7 +55,7 @@ public class Ending : MonoBehaviour {
 			if(GameManager.me.pub_ready)
 			{
 				SA_Singleton<AndroidAdMobController>.instance.ShowInterstitialAd();
-				
+				GameManager.me.pub_ready=false;
 				GameManager.me.Invoke("after_pub",60);
 			}
 			yield return new WaitForSeconds(0.25f);

@@ -26,4 +26,8 @@ public class GameManager : MonoBehaviour {
 			PlayerPrefs.SetInt("lvl_star"+i,lvl_star[i]);
 		}
 	}
+	public void after_pub()
+	{
+		pub_ready=true;
+	}
 }
