@@ -1,6 +1,5 @@
 public class Sactive : UnityEngine.MonoBehaviour
 {
-    [UnityEngine.SerializeField]
     public enum Do { time, Distance, rand, isfinish,pow,life, nothing }
     public Do atstart;
     public Do inupdate;

@@ -6,7 +6,6 @@ using System.Linq;
 using static System.Reflection.BindingFlags;
 
 namespace UnityEngine {
-	public class SerializeField : Attribute { }
 	public record struct Vector3(float x);
 	public record struct Color(float r, float g, float b, float a) { public static Color green => new(0, 1, 0, 1); }
 	public static class Mathf { public static int Clamp(int v, int min, int max) => Math.Clamp(v, min, max); }
